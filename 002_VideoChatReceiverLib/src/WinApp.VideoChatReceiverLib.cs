@@ -155,6 +155,24 @@ namespace VideoChatReceiverLib {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [System.Runtime.InteropServices.DispId(39)]
             public virtual extern bool SnapShot([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strFileName);
+        
+            public virtual extern event _DVideoChatReceiverEvents_OnNewUserConnectionEventHandler OnNewUserConnection;
+        
+            public virtual extern event _DVideoChatReceiverEvents_OnVideoWindowLButtonDownEventHandler OnVideoWindowLButtonDown;
+        
+            public virtual extern event _DVideoChatReceiverEvents_OnVideoWindowLButtonUpEventHandler OnVideoWindowLButtonUp;
+        
+            public virtual extern event _DVideoChatReceiverEvents_OnVideoWindowDblClickEventHandler OnVideoWindowDblClick;
+        
+            public virtual extern event _DVideoChatReceiverEvents_OnVideoWindowRButtonDownEventHandler OnVideoWindowRButtonDown;
+        
+            public virtual extern event _DVideoChatReceiverEvents_OnVideoWindowRButtonUpEventHandler OnVideoWindowRButtonUp;
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("903DBC8F-4C72-4FFF-932A-8542FBAE1C0B")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(VideoChatReceiverClass))]
+    public interface VideoChatReceiver : _DVideoChatReceiver, _DVideoChatReceiverEvents_Event {
     }
     
     /// <summary>
@@ -249,6 +267,104 @@ namespace VideoChatReceiverLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(7)]
         void OnVideoWindowRButtonUp(int x, int y);
+    }
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DVideoChatReceiverEvents), typeof(_DVideoChatReceiverEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface _DVideoChatReceiverEvents_Event {
+        
+        event _DVideoChatReceiverEvents_OnNewUserConnectionEventHandler OnNewUserConnection;
+        
+        event _DVideoChatReceiverEvents_OnVideoWindowLButtonDownEventHandler OnVideoWindowLButtonDown;
+        
+        event _DVideoChatReceiverEvents_OnVideoWindowLButtonUpEventHandler OnVideoWindowLButtonUp;
+        
+        event _DVideoChatReceiverEvents_OnVideoWindowDblClickEventHandler OnVideoWindowDblClick;
+        
+        event _DVideoChatReceiverEvents_OnVideoWindowRButtonDownEventHandler OnVideoWindowRButtonDown;
+        
+        event _DVideoChatReceiverEvents_OnVideoWindowRButtonUpEventHandler OnVideoWindowRButtonUp;
+    }
+    
+    /// <summary>
+    /// Serves the events of <see cref="_DVideoChatReceiverEvents_Event"/> on a control: each handler
+    /// gets its own sink helper, advised on the control's connection point for
+    /// <see cref="_DVideoChatReceiverEvents"/> and unadvised when the handler is removed.
+    /// </summary>
+    internal sealed class _DVideoChatReceiverEvents_EventProvider : _DVideoChatReceiverEvents_Event, System.IDisposable {
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private System.Collections.Generic.List<_DVideoChatReceiverEvents_SinkHelper> m_aEventSinkHelpers = new System.Collections.Generic.List<_DVideoChatReceiverEvents_SinkHelper>();
+        
+        public _DVideoChatReceiverEvents_EventProvider(object obj) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(obj));
+        }
+        
+        public event _DVideoChatReceiverEvents_OnNewUserConnectionEventHandler OnNewUserConnection {
+            add { this.Add(h => h.m_OnNewUserConnectionDelegate = value); }
+            remove { this.Remove(value, h => h.m_OnNewUserConnectionDelegate); }
+        }
+        
+        public event _DVideoChatReceiverEvents_OnVideoWindowLButtonDownEventHandler OnVideoWindowLButtonDown {
+            add { this.Add(h => h.m_OnVideoWindowLButtonDownDelegate = value); }
+            remove { this.Remove(value, h => h.m_OnVideoWindowLButtonDownDelegate); }
+        }
+        
+        public event _DVideoChatReceiverEvents_OnVideoWindowLButtonUpEventHandler OnVideoWindowLButtonUp {
+            add { this.Add(h => h.m_OnVideoWindowLButtonUpDelegate = value); }
+            remove { this.Remove(value, h => h.m_OnVideoWindowLButtonUpDelegate); }
+        }
+        
+        public event _DVideoChatReceiverEvents_OnVideoWindowDblClickEventHandler OnVideoWindowDblClick {
+            add { this.Add(h => h.m_OnVideoWindowDblClickDelegate = value); }
+            remove { this.Remove(value, h => h.m_OnVideoWindowDblClickDelegate); }
+        }
+        
+        public event _DVideoChatReceiverEvents_OnVideoWindowRButtonDownEventHandler OnVideoWindowRButtonDown {
+            add { this.Add(h => h.m_OnVideoWindowRButtonDownDelegate = value); }
+            remove { this.Remove(value, h => h.m_OnVideoWindowRButtonDownDelegate); }
+        }
+        
+        public event _DVideoChatReceiverEvents_OnVideoWindowRButtonUpEventHandler OnVideoWindowRButtonUp {
+            add { this.Add(h => h.m_OnVideoWindowRButtonUpDelegate = value); }
+            remove { this.Remove(value, h => h.m_OnVideoWindowRButtonUpDelegate); }
+        }
+        
+        private void Add(System.Action<_DVideoChatReceiverEvents_SinkHelper> setDelegate) {
+            lock (this) {
+                if ((this.m_ConnectionPoint == null)) {
+                    System.Guid iid = typeof(_DVideoChatReceiverEvents).GUID;
+                    this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
+                }
+                _DVideoChatReceiverEvents_SinkHelper helper = new _DVideoChatReceiverEvents_SinkHelper();
+                setDelegate(helper);
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                this.m_aEventSinkHelpers.Add(helper);
+            }
+        }
+        
+        private void Remove(System.Delegate d, System.Func<_DVideoChatReceiverEvents_SinkHelper, System.Delegate> getDelegate) {
+            lock (this) {
+                _DVideoChatReceiverEvents_SinkHelper helper = this.m_aEventSinkHelpers.Find(h => (d != null) && d.Equals(getDelegate(h)));
+                if ((helper != null)) {
+                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    this.m_aEventSinkHelpers.Remove(helper);
+                }
+            }
+        }
+        
+        public void Dispose() {
+            lock (this) {
+                foreach (_DVideoChatReceiverEvents_SinkHelper helper in this.m_aEventSinkHelpers) {
+                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                this.m_aEventSinkHelpers.Clear();
+            }
+        }
     }
     
     /// <summary>
