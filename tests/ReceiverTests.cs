@@ -92,7 +92,7 @@ public class ReceiverTests {
         System.Guid iid = typeof(_DVideoChatReceiverEvents).GUID;
         IConnectionPoint connectionPoint;
         int cookie;
-        ((IConnectionPointContainer)control).FindConnectionPoint(ref iid, out connectionPoint);
+        control.FindConnectionPoint(ref iid, out connectionPoint);
         connectionPoint.Advise(new AxVideoChatReceiverEventMulticaster(ax), out cookie);
         using (new TcpClient("127.0.0.1", Listen(control))) {
             Assert.True(calls.TryTake(out string connection, 5000));

@@ -161,37 +161,37 @@ namespace AxVideoChatReceiverLib {
             this.ocx = ((VideoChatReceiverLib._DVideoChatReceiver)(this.GetOcx()));
         }
 
-        internal void RaiseOnOnNewUserConnection(object sender, _DVideoChatReceiverEvents_OnNewUserConnectionEvent e) {
+        internal void RaiseOnNewUserConnection(object sender, _DVideoChatReceiverEvents_OnNewUserConnectionEvent e) {
             if ((this.OnNewUserConnection != null)) {
                 this.OnNewUserConnection(sender, e);
             }
         }
 
-        internal void RaiseOnOnVideoWindowLButtonDown(object sender, _DVideoChatReceiverEvents_OnVideoWindowLButtonDownEvent e) {
+        internal void RaiseOnVideoWindowLButtonDown(object sender, _DVideoChatReceiverEvents_OnVideoWindowLButtonDownEvent e) {
             if ((this.OnVideoWindowLButtonDown != null)) {
                 this.OnVideoWindowLButtonDown(sender, e);
             }
         }
 
-        internal void RaiseOnOnVideoWindowLButtonUp(object sender, _DVideoChatReceiverEvents_OnVideoWindowLButtonUpEvent e) {
+        internal void RaiseOnVideoWindowLButtonUp(object sender, _DVideoChatReceiverEvents_OnVideoWindowLButtonUpEvent e) {
             if ((this.OnVideoWindowLButtonUp != null)) {
                 this.OnVideoWindowLButtonUp(sender, e);
             }
         }
 
-        internal void RaiseOnOnVideoWindowDblClick(object sender, _DVideoChatReceiverEvents_OnVideoWindowDblClickEvent e) {
+        internal void RaiseOnVideoWindowDblClick(object sender, _DVideoChatReceiverEvents_OnVideoWindowDblClickEvent e) {
             if ((this.OnVideoWindowDblClick != null)) {
                 this.OnVideoWindowDblClick(sender, e);
             }
         }
 
-        internal void RaiseOnOnVideoWindowRButtonDown(object sender, _DVideoChatReceiverEvents_OnVideoWindowRButtonDownEvent e) {
+        internal void RaiseOnVideoWindowRButtonDown(object sender, _DVideoChatReceiverEvents_OnVideoWindowRButtonDownEvent e) {
             if ((this.OnVideoWindowRButtonDown != null)) {
                 this.OnVideoWindowRButtonDown(sender, e);
             }
         }
 
-        internal void RaiseOnOnVideoWindowRButtonUp(object sender, _DVideoChatReceiverEvents_OnVideoWindowRButtonUpEvent e) {
+        internal void RaiseOnVideoWindowRButtonUp(object sender, _DVideoChatReceiverEvents_OnVideoWindowRButtonUpEvent e) {
             if ((this.OnVideoWindowRButtonUp != null)) {
                 this.OnVideoWindowRButtonUp(sender, e);
             }
@@ -208,27 +208,27 @@ namespace AxVideoChatReceiverLib {
         }
 
         public virtual void OnNewUserConnection(int iConferenceNumber, int iUserID) {
-            this.m_parent.RaiseOnOnNewUserConnection(this.m_parent, new _DVideoChatReceiverEvents_OnNewUserConnectionEvent(iConferenceNumber, iUserID));
+            this.m_parent.RaiseOnNewUserConnection(this.m_parent, new _DVideoChatReceiverEvents_OnNewUserConnectionEvent(iConferenceNumber, iUserID));
         }
 
         public virtual void OnVideoWindowLButtonDown(int x, int y) {
-            this.m_parent.RaiseOnOnVideoWindowLButtonDown(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowLButtonDownEvent(x, y));
+            this.m_parent.RaiseOnVideoWindowLButtonDown(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowLButtonDownEvent(x, y));
         }
 
         public virtual void OnVideoWindowLButtonUp(int x, int y) {
-            this.m_parent.RaiseOnOnVideoWindowLButtonUp(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowLButtonUpEvent(x, y));
+            this.m_parent.RaiseOnVideoWindowLButtonUp(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowLButtonUpEvent(x, y));
         }
 
         public virtual void OnVideoWindowDblClick(int x, int y) {
-            this.m_parent.RaiseOnOnVideoWindowDblClick(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowDblClickEvent(x, y));
+            this.m_parent.RaiseOnVideoWindowDblClick(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowDblClickEvent(x, y));
         }
 
         public virtual void OnVideoWindowRButtonDown(int x, int y) {
-            this.m_parent.RaiseOnOnVideoWindowRButtonDown(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowRButtonDownEvent(x, y));
+            this.m_parent.RaiseOnVideoWindowRButtonDown(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowRButtonDownEvent(x, y));
         }
 
         public virtual void OnVideoWindowRButtonUp(int x, int y) {
-            this.m_parent.RaiseOnOnVideoWindowRButtonUp(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowRButtonUpEvent(x, y));
+            this.m_parent.RaiseOnVideoWindowRButtonUp(this.m_parent, new _DVideoChatReceiverEvents_OnVideoWindowRButtonUpEvent(x, y));
         }
     }
 }
